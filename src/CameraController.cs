@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public partial class CameraController : MonoBehaviour 
+{
+    void Start()
+    {
+        // Records the starting camera-to-player offset, e.g. camera (0,0,-10) minus player (2,0,0)
+        // gives (-2,0,-10).
+        offset = transform.position - player.transform.position;
+    }
+}

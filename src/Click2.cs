@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public partial class Click2 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	void OnMouseDown () {
+
+		// Activates podskazka with its children and deactivates net on each click.
+		podskazka.SetActiveRecursively(true);
+		net.SetActiveRecursively( false);
+	}
+}

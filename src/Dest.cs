@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public partial class Dest : MonoBehaviour {
+
+	void OnMouseOver () {
+		
+		// deist stays active only while the cursor is over this collider.
+		deist.SetActiveRecursively( true);
+	}
+	
+	void OnMouseExit () {
+		
+		deist.SetActiveRecursively( false);
+	}
+}

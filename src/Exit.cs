@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public partial class Exit : MonoBehaviour {
+
+	void Update () 
+	{
+	// GetKey is true every frame while held, so this repeats until the scene changes.
+	if (Input.GetKey("escape"))
+	{
+	Destroy(Igrok);
+	Destroy(Zvuk);
+ 	SceneManager.LoadScene(0);
+	}
+ 	}
+	
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public partial class PlayerScript : MonoBehaviour 
+{
+	public PlayerScript()
+	{
+		// Default speed per axis; Inspector values replace it.
+		speed = new Vector2(50, 50);
+	}
+    void Update() 
+	{
+        float inputX = Input.GetAxis("Horizontal");
+        float inputY = Input.GetAxis("Vertical");
+ 
+        // Input is read in Update and applied in FixedUpdate, e.g. inputX 0.5 gives x velocity 25.
+        movement = new Vector2(speed.x * inputX, speed.y*inputY);
+    }
+ 
+    void FixedUpdate() 
+	{
+        GetComponent<Rigidbody2D>().velocity = movement;
+    }
+}

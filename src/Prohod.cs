@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public partial class Prohod : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	
+	void OnMouseDown () 
+	{
+ 		// SceneNum1 loads only when Cluchi.b is 3; every other value loads SceneNum2.
+ 		if (Cluchi.b == 3)
+		{
+			SceneManager.LoadScene( SceneNum1);		
+		}
+		
+		else SceneManager.LoadScene(SceneNum2);
+ 	}
+}
