@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class CharacterControllerScript : MonoBehaviour 
 {
+	public float maxSpeed;
+	public bool isFacingRight;
+	private Animator anim;
 	
 	/// <summary>
 	/// Field defaults; values saved in the Inspector replace them.

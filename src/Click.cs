@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 public partial class Click : MonoBehaviour {
+	public int SceneNum;
 
 	void OnMouseDown () 
 	{

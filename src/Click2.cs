@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class Click2 : MonoBehaviour {
+	public GameObject podskazka, net;
 
 	// Use this for initialization
 	void Start () {

@@ -1,6 +1,9 @@
 using UnityEngine;
 
 public partial class Clubki : MonoBehaviour {
+	public int a;
+	public static int b;
+	public GameObject clubok1, clubok2, clubok3, dest1, dest2;
 
 	// Use this for initialization
 	void Start () {

@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class Cluchi : MonoBehaviour {
+	public int a;
+	public static int b;
 
 	// Use this for initialization
 	void Start () {

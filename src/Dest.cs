@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class Dest : MonoBehaviour {
+	public GameObject deist;
 
 	void OnMouseOver () {
 		

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class Invent : MonoBehaviour {
+	public GameObject lupPred1, lupPred2, lupPred3, lupPred4, lupPred5, lupPred6, lupPred7, lupPred8, lup;
 
 	// Use this for initialization
 	void Start () {

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class PlayerScript : MonoBehaviour 
 {
+	public Vector2 speed;
+	private Vector2 movement;
 	public PlayerScript()
 	{
 		// Default speed per axis; Inspector values replace it.

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class Ruchka : MonoBehaviour {
+	public GameObject vopros1, vopros2, vopros3, ruchka, Exit, Win;
 
     /// <summary>
     /// Static, so c keeps its value across scene loads and is shared by every Ruchka; Clubki cycles
