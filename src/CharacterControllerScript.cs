@@ -2,18 +2,9 @@ using UnityEngine;
 
 public partial class CharacterControllerScript : MonoBehaviour 
 {
-	public float maxSpeed;
-	public bool isFacingRight;
+	public float maxSpeed = 10f;
+	public bool isFacingRight = true;
 	private Animator anim;
-	
-	/// <summary>
-	/// Field defaults; values saved in the Inspector replace them.
-	/// </summary>
-	public CharacterControllerScript()
-	{
-		maxSpeed = 10f;
-		isFacingRight = true;
-	}
 	
     void Start()
     {

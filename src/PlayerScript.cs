@@ -2,13 +2,8 @@ using UnityEngine;
 
 public partial class PlayerScript : MonoBehaviour 
 {
-	public Vector2 speed;
+	public Vector2 speed = new Vector2(50, 50);
 	private Vector2 movement;
-	public PlayerScript()
-	{
-		// Default speed per axis; Inspector values replace it.
-		speed = new Vector2(50, 50);
-	}
     void Update() 
 	{
         float inputX = Input.GetAxis("Horizontal");
