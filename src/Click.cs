@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class Click : MonoBehaviour {
+public class Click : MonoBehaviour {
 	public int SceneNum;
 
 	void OnMouseDown () 

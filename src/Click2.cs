@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Click2 : MonoBehaviour {
+public class Click2 : MonoBehaviour {
 	public GameObject podskazka, net;
 
 	// Use this for initialization

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Clubki : MonoBehaviour {
+public class Clubki : MonoBehaviour {
 	public int a;
 	public static int b;
 	public GameObject clubok1, clubok2, clubok3, dest1, dest2;

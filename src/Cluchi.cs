@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Cluchi : MonoBehaviour {
+public class Cluchi : MonoBehaviour {
 	public int a;
 	public static int b;
 

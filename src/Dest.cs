@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Dest : MonoBehaviour {
+public class Dest : MonoBehaviour {
 	public GameObject deist;
 
 	void OnMouseOver () {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class Exit : MonoBehaviour {
+public class Exit : MonoBehaviour {
 	public GameObject Igrok, Zvuk;
 
 	void Update () 

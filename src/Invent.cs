@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Invent : MonoBehaviour {
+public class Invent : MonoBehaviour {
 	public GameObject lupPred1, lupPred2, lupPred3, lupPred4, lupPred5, lupPred6, lupPred7, lupPred8, lup;
 
 	// Use this for initialization

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PlayerScript : MonoBehaviour 
+public class PlayerScript : MonoBehaviour 
 {
 	public Vector2 speed = new Vector2(50, 50);
 	private Vector2 movement;

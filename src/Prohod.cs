@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class Prohod : MonoBehaviour {
+public class Prohod : MonoBehaviour {
 	public int SceneNum1, SceneNum2;
 
 	// Use this for initialization

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Ruchka : MonoBehaviour {
+public class Ruchka : MonoBehaviour {
 	public GameObject vopros1, vopros2, vopros3, ruchka, Exit, Win;
 
     /// <summary>
